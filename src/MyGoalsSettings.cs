@@ -1,0 +1,167 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.IO;
+using System.Xml;
+using System.Reflection;
+
+namespace MyGoals
+{
+	public static class MyGoalsSettings
+	{
+		private static string filePath;
+		private static bool notificatinsEnabled;
+		private static int intervalNotificare;
+		private static int notFrom;
+		private static int notTo;
+		private static int nextQuoteIndex;
+
+		static MyGoalsSettings()
+		{
+			// Determine the application path
+			string appPath =
+				Assembly.GetExecutingAssembly().GetName().CodeBase;
+			// CodeBase includes the assembly file name; cutting at the last backslash leaves its
+			// folder.
+			appPath = appPath.Substring(0, appPath.LastIndexOf('\\'));
+
+			filePath = Path.Combine(appPath, "settings.xml");
+
+			// Settings load once, on first use of any member; later changes to the file are not
+			// seen until restart.
+			Load();
+		}
+
+		public static bool NotificationsEnabled
+		{
+			get
+			{
+				return notificatinsEnabled;
+			}
+			set
+			{
+				notificatinsEnabled = value;
+			}
+		}
+
+		public static int NotificationInterval
+		{
+			get
+			{
+				return intervalNotificare;
+			}
+			set
+			{
+				intervalNotificare = value;
+			}
+		}
+
+		public static int NotFrom
+		{
+			get
+			{
+				return notFrom;
+			}
+			set
+			{
+				notFrom = value;
+			}
+		}
+
+		public static int NotTo
+		{
+			get
+			{
+				return notTo;
+			}
+			set
+			{
+				notTo = value;
+			}
+		}
+
+		public static int NextQuoteIndex
+		{
+			get
+			{
+				return nextQuoteIndex;
+			}
+			set
+			{
+				nextQuoteIndex = value;
+			}
+		}
+
+		public static void DefaultSettings()
+		{
+			notificatinsEnabled = true;
+			// By default notifications run on an interval of 6, quiet from hour 22 to hour 7
+			// across midnight.
+			intervalNotificare = 6;
+			notFrom = 22;
+			notTo = 7;
+			nextQuoteIndex = 0;
+		}
+
+		private static void Load()
+		{
+			if (File.Exists(filePath))
+			{
+				try
+				{
+					XmlDocument doc = new XmlDocument();
+					// Clearing the resolver stops the document from fetching external DTDs or
+					// entities while loading.
+					doc.XmlResolver = null;
+					doc.Load(filePath);
+
+					// Any missing element, bad value or parse error drops to the catch, which
+					// resets all fields to defaults, not only the bad one.
+					string enabled = doc.GetElementsByTagName("notificationsEnabled")[0].InnerText;
+					notificatinsEnabled = bool.Parse(enabled);
+
+					string interval = doc.GetElementsByTagName("notificationInterval")[0].InnerText;
+					intervalNotificare = int.Parse(interval);
+
+					string notFrom_ = doc.GetElementsByTagName("notFrom")[0].InnerText;
+					notFrom = int.Parse(notFrom_);
+
+					string notTo_ = doc.GetElementsByTagName("notTo")[0].InnerText;
+					notTo = int.Parse(notTo_);
+
+					// The file tag is lastQuoteIndex, but its value feeds nextQuoteIndex; Save
+					// writes the same tag back, so both must stay in step.
+					string lastQuoteIndex = doc.GetElementsByTagName("lastQuoteIndex")[0].InnerText;
+					nextQuoteIndex = int.Parse(lastQuoteIndex);
+				}
+				catch
+				{
+					DefaultSettings();
+				}
+			}
+			else
+			{
+				DefaultSettings();
+			}
+		}
+
+		public static void Save()
+		{
+			// CreateText truncates the existing file, so an exception mid-write can leave it
+			// partial, after which Load falls back to defaults.
+			using (StreamWriter xmlFileWriter = File.CreateText(filePath))
+			{
+				StringBuilder xmlSB = new StringBuilder();
+				xmlSB.Append("<settings>");
+				// Booleans format as True or False, which bool.Parse reads back.
+				xmlSB.AppendFormat("<notificationsEnabled>{0}</notificationsEnabled>", notificatinsEnabled);
+				xmlSB.AppendFormat("<notificationInterval>{0}</notificationInterval>", NotificationInterval);
+				xmlSB.AppendFormat("<notFrom>{0}</notFrom>", notFrom);
+				xmlSB.AppendFormat("<notTo>{0}</notTo>", notTo);
+				xmlSB.AppendFormat("<lastQuoteIndex>{0}</lastQuoteIndex>", nextQuoteIndex);
+				xmlSB.Append("</settings>");
+				xmlFileWriter.Write(xmlSB.ToString());
+			}
+		}
+	}
+}
