@@ -83,14 +83,17 @@ namespace MyGoals
             // miMidRange
             // 
             miMidRange.Text = "Mid Range";
+            miMidRange.Click += new EventHandler(miMidRange_Click);
             // 
             // miLongRange
             // 
             miLongRange.Text = "Long Range";
+            miLongRange.Click += new EventHandler(miLongRange_Click);
             // 
             // miDetails
             // 
             miDetails.Text = "Show Details";
+            miDetails.Click += new EventHandler(miDetails_Click);
             // 
             // mainMenu
             // 
@@ -145,6 +148,12 @@ namespace MyGoals
         {
             InitializeComponent();
 
+            BindGoals();
+        }
+
+        private void BindGoals()
+        {
+            lvGoals.Items.Clear();
             List<AccomplishedGoal> goals = MyGoalsLogic.GetAccomplishedGoals();
 
             foreach (AccomplishedGoal g in goals)
@@ -152,6 +161,7 @@ namespace MyGoals
                 ListViewItem itemf = new ListViewItem();
                 itemf.Text = g.Date.ToShortDateString();
                 itemf.SubItems.Add(g.Name);
+                itemf.Tag = g;
                 lvGoals.Items.Add(itemf);
             }
         }
@@ -173,7 +183,44 @@ namespace MyGoals
 
         private void miShortRange_Click(object sender, EventArgs e)
         {
+            MoveBack(Goal.Type.ShortRange);
+        }
 
+        private void miMidRange_Click(object sender, EventArgs e)
+        {
+            MoveBack(Goal.Type.MidRange);
+        }
+
+        private void miLongRange_Click(object sender, EventArgs e)
+        {
+            MoveBack(Goal.Type.LongRange);
+        }
+
+        private void MoveBack(Goal.Type goalType)
+        {
+            if (lvGoals.SelectedItems.Count > 0)
+            {
+                MyGoalsLogic.MoveAccomplishedGoalBack(lvGoals.SelectedItems[0].Tag as AccomplishedGoal, goalType);
+                BindGoals();
+            }
+            else
+            {
+                MessageBox.Show("Select an item!", "Info");
+            }
+        }
+
+        private void miDetails_Click(object sender, EventArgs e)
+        {
+            if (lvGoals.SelectedItems.Count > 0)
+            {
+                AccomplishedGoal g = lvGoals.SelectedItems[0].Tag as AccomplishedGoal;
+                string messageText = String.Format("{0}\n\n{1}", g.Name.ToUpper(), g.Details);
+                MessageBox.Show(messageText.TrimEnd('\n'), "Details");
+            }
+            else
+            {
+                MessageBox.Show("Select an item!", "Info");
+            }
         }
     }
 }

@@ -142,7 +142,7 @@ namespace MyGoals
         if (!MyGoalsLogic.IsHourInTimeInterval(DateTime.Now.Hour, MyGoalsSettings.NotFrom, MyGoalsSettings.NotTo))//Check if we're into the timeinterval
         {
           TimeSpan span = DateTime.Now - lastNotification;
-          if (span.Hours >= MyGoalsSettings.NotificationInterval)
+          if (span.TotalHours >= MyGoalsSettings.NotificationInterval)
           {
             lastNotification = DateTime.Now;
             FormUtils.PopupForm.UpdateAndShow(MyGoalsLogic.GetNextQuote(), (lbShortRangeGoals.DataSource as List<MyGoals.Entities.Goal>));
@@ -387,6 +387,7 @@ namespace MyGoals
     {
       FormAccomplished frmAccomplished = new FormAccomplished();
       frmAccomplished.ShowDialog();
+      BindGoals();
     }
 
     private void FormMain_Activated(object sender, System.EventArgs e)
@@ -467,6 +468,7 @@ namespace MyGoals
     {
       FormVisionBoard frmVisionBoard = new FormVisionBoard();
       frmVisionBoard.ShowDialog();
+      BindGoals();
     }
 
     protected override void Dispose( bool disposing )
@@ -693,6 +695,7 @@ namespace MyGoals
       // btnAddShortRangeGoal
       // 
       this.btnAddShortRangeGoal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+      this.btnAddShortRangeGoal.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
       this.btnAddShortRangeGoal.Location = new System.Drawing.Point(161, 7);
       this.btnAddShortRangeGoal.Name = "btnAddShortRangeGoal";
       this.btnAddShortRangeGoal.Size = new System.Drawing.Size(72, 21);
@@ -737,6 +740,7 @@ namespace MyGoals
       // btnAddMidRangeGoal
       // 
       this.btnAddMidRangeGoal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+      this.btnAddMidRangeGoal.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
       this.btnAddMidRangeGoal.Location = new System.Drawing.Point(161, 7);
       this.btnAddMidRangeGoal.Name = "btnAddMidRangeGoal";
       this.btnAddMidRangeGoal.Size = new System.Drawing.Size(72, 21);
@@ -782,6 +786,7 @@ namespace MyGoals
       // btnAddLongRangeGoal
       // 
       this.btnAddLongRangeGoal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+      this.btnAddLongRangeGoal.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
       this.btnAddLongRangeGoal.Location = new System.Drawing.Point(161, 7);
       this.btnAddLongRangeGoal.Name = "btnAddLongRangeGoal";
       this.btnAddLongRangeGoal.Size = new System.Drawing.Size(72, 21);

@@ -165,6 +165,7 @@ namespace MyGoals
             // 
             // btnBrowse
             // 
+            btnBrowse.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             btnBrowse.Location = new Point(53, 159);
             btnBrowse.Name = "btnBrowse";
             btnBrowse.Size = new Size(72, 20);
@@ -178,6 +179,7 @@ namespace MyGoals
             // 
             // btnRemove
             // 
+            btnRemove.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             btnRemove.Location = new Point(131, 159);
             btnRemove.Name = "btnRemove";
             btnRemove.Size = new Size(72, 20);
@@ -341,10 +343,17 @@ namespace MyGoals
                 
             }
 
-            MyGoalsLogic.UpdateGoal(_goal, GetGoalType(), tbName.Text.Trim(), tbDetails.Text.Trim(), imagePath);
+            try
+            {
+                MyGoalsLogic.UpdateGoal(_goal, GetGoalType(), tbName.Text.Trim(), tbDetails.Text.Trim(), imagePath);
+                this.DialogResult = DialogResult.Yes; // close the form.
+            }
+            catch (ArgumentException ex) // an empty name is refused.
+            {
+                MessageBox.Show(ex.Message, "Error");
+            }
             Cursor.Current = Cursors.Default;
             Application.DoEvents();
-            this.DialogResult = DialogResult.Yes; // close the form.
         }
 
         /// <summary>

@@ -20,10 +20,9 @@ namespace MyGoals
 			// Determine the application path
 			string appPath =
 				Assembly.GetExecutingAssembly().GetName().CodeBase;
-			// CodeBase includes the assembly file name, so cutting at the last backslash leaves
-			// the folder; a path with no backslash would make LastIndexOf return -1 and Substring
-			// throw.
-			appPath = appPath.Substring(0, appPath.LastIndexOf('\\'));
+			// CodeBase is a file URI that includes the assembly file name; the folder of its
+			// local path is the program's folder.
+			appPath = Path.GetDirectoryName(new Uri(appPath).LocalPath);
 
 			// Files and folders setup
 			goalsFilePath = Path.Combine(appPath, "goals.txt");

@@ -110,21 +110,31 @@ namespace MyGoals
 
 		public static void RemoveGoal(Goal g)
 		{
-			List<string> goalLines = GetFileLines(MyGoalsFileSystem.goalsFilePath);
+			RemoveLine(MyGoalsFileSystem.goalsFilePath, g.Id);
+		}
+
+		public static void RemoveAccomplishedGoal(AccomplishedGoal g)
+		{
+			RemoveLine(MyGoalsFileSystem.accomplishedGoalsFilePath, g.Id);
+		}
+
+		private static void RemoveLine(string filePath, int lineIndex)
+		{
+			List<string> goalLines = GetFileLines(filePath);
 
 			StringBuilder sbFile = new StringBuilder();
 
 			for (int i = 0; i < goalLines.Count; i++)
 			{
 				// Removing a line shifts every later goal up by one, so their Ids drop by one.
-				if (i != g.Id)
+				if (i != lineIndex)
 				{
 					sbFile.Append(goalLines[i]);
 					sbFile.Append("\r\n");
 				}
 			}
 
-			using (StreamWriter writer = File.CreateText(MyGoalsFileSystem.goalsFilePath))
+			using (StreamWriter writer = File.CreateText(filePath))
 			{
 				writer.Write(sbFile.ToString());
 			}

@@ -129,12 +129,13 @@ namespace MyGoals
             // throws and aborts the whole list.
             format.ShortDatePattern = "yyyy'-'MM'-'dd";
             List<string> myAccomplishedGoalLines = MyGoalsIO.GetFileLines(MyGoalsFileSystem.accomplishedGoalsFilePath);
-            foreach (string s in myAccomplishedGoalLines)
+            for (int i = 0; i < myAccomplishedGoalLines.Count; i++)
             {
-                string[] parts = s.Split('\t');
+                string[] parts = myAccomplishedGoalLines[i].Split('\t');
                 if (parts.Length >= 2)
                 {
                     AccomplishedGoal g = new AccomplishedGoal();
+                    g.Id = i;
                     g.Date = DateTime.Parse(parts[0], format);
                     g.Name = parts[1];
                     if (parts.Length > 2)
@@ -145,6 +146,15 @@ namespace MyGoals
                 }
             }
             return goals;
+        }
+
+        /// <summary>
+        /// Moves an accomplished goal back to the active goals of a given type.
+        /// </summary>
+        public static void MoveAccomplishedGoalBack(AccomplishedGoal g, Goal.Type goalType)
+        {
+            AddNewGoal(goalType, g.Name, g.Details, null);
+            MyGoalsIO.RemoveAccomplishedGoal(g);
         }
 
         /// <summary>

@@ -21,9 +21,9 @@ namespace MyGoals
 			// Determine the application path
 			string appPath =
 				Assembly.GetExecutingAssembly().GetName().CodeBase;
-			// CodeBase includes the assembly file name; cutting at the last backslash leaves its
-			// folder.
-			appPath = appPath.Substring(0, appPath.LastIndexOf('\\'));
+			// CodeBase is a file URI that includes the assembly file name; the folder of its
+			// local path is the program's folder.
+			appPath = Path.GetDirectoryName(new Uri(appPath).LocalPath);
 
 			filePath = Path.Combine(appPath, "settings.xml");
 
