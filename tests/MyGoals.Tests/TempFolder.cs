@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MyGoals.Tests
+{
+    /// <summary>
+    /// Points the program's goal files at a fresh temporary folder for each test.
+    /// </summary>
+    public abstract class TempFolder : IDisposable
+    {
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "mygoals-" + Guid.NewGuid());
+
+        protected TempFolder()
+        {
+            Directory.CreateDirectory(folder);
+            MyGoalsFileSystem.goalsFilePath = Path.Combine(folder, "goals.txt");
+            MyGoalsFileSystem.accomplishedGoalsFilePath = Path.Combine(folder, "accomplished.txt");
+            MyGoalsFileSystem.visionBoardFolderPath = Path.Combine(folder, "vboard");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+}
