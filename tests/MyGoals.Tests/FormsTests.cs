@@ -64,7 +64,7 @@ namespace MyGoals.Tests
             }
 
             XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.xml"));
+            doc.Load(settingsFile);
             Func<string, string> tag = name => doc.GetElementsByTagName(name)[0].InnerText;
             Assert.False(bool.Parse(tag("notificationsEnabled")));
             Assert.Equal(new[] { 12, 21, 6, 3 },

@@ -10,8 +10,6 @@ namespace MyGoals.Tests
 {
     public class RulesTests : TempFolder
     {
-        private static readonly string settingsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.xml");
-
         [Fact]
         public void VisionBoardCopyIsAShrunkBitmap()
         {

@@ -11,6 +11,11 @@ namespace MyGoals.Tests
     /// </summary>
     public abstract class TempFolder : IDisposable
     {
+        /// <summary>
+        /// Where MyGoalsSettings saves: beside the program, not in the temporary folder.
+        /// </summary>
+        protected static readonly string settingsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.xml");
+
         protected readonly string folder = Path.Combine(Path.GetTempPath(), "mygoals-" + Guid.NewGuid());
 
         protected TempFolder()
