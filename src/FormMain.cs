@@ -167,6 +167,7 @@ namespace MyGoals
 
       if (result == DialogResult.OK)
         SaveSettings(frmSettings);
+      frmSettings.Dispose();
     }
 
     private void SaveSettings(FormSettings frmSettings)
@@ -355,6 +356,7 @@ namespace MyGoals
     {
       FormAbout frmAbout = new FormAbout();
       frmAbout.ShowDialog();
+      frmAbout.Dispose();
     }
 
     private void miProperties_Click(object sender, System.EventArgs e)
@@ -376,6 +378,7 @@ namespace MyGoals
         {
           BindGoals();
         }
+        frmProps.Dispose();
       }
       else
       {
@@ -387,6 +390,7 @@ namespace MyGoals
     {
       FormAccomplished frmAccomplished = new FormAccomplished();
       frmAccomplished.ShowDialog();
+      frmAccomplished.Dispose();
       BindGoals();
     }
 
@@ -468,6 +472,7 @@ namespace MyGoals
     {
       FormVisionBoard frmVisionBoard = new FormVisionBoard();
       frmVisionBoard.ShowDialog();
+      frmVisionBoard.Dispose();
       BindGoals();
     }
 

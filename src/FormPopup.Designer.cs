@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using MyGoals.Entities;
@@ -117,13 +118,13 @@ namespace MyGoals
             StringBuilder sb = new StringBuilder("<html><body>");
 
             if (quote != null)
-                sb.Append(string.Format("<i>{0}</i><br/>(<b>{1}</b>)<br/><br/>", quote.Text, quote.Author));
+                sb.Append(string.Format("<i>{0}</i><br/>(<b>{1}</b>)<br/><br/>", WebUtility.HtmlEncode(quote.Text), WebUtility.HtmlEncode(quote.Author)));
 
             if (goals != null && goals.Count > 0)
             {
                 sb.Append("<b>Short Range Goals:</b><br/>");
                 for (int i = 0; i < goals.Count; i++)
-                    sb.Append(string.Format("{0}. {1}<br/>", i + 1, goals[i].Name));
+                    sb.Append(string.Format("{0}. {1}<br/>", i + 1, WebUtility.HtmlEncode(goals[i].Name)));
             }
 
             sb.Append("</body></html>");

@@ -323,7 +323,8 @@ namespace MyGoals
         {
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
-            string imagePath = _goal.ImagePath;
+            string oldImagePath = _goal.ImagePath;
+            string imagePath = btnRemove.Enabled ? _goal.ImagePath : null; // Remove takes effect on save.
 
             if  (btnRemove.Enabled /* new image file added*/ 
                 && File.Exists(_openFileDialog.FileName))
@@ -346,6 +347,17 @@ namespace MyGoals
             try
             {
                 MyGoalsLogic.UpdateGoal(_goal, GetGoalType(), tbName.Text.Trim(), tbDetails.Text.Trim(), imagePath);
+                if (imagePath != oldImagePath && File.Exists(oldImagePath))
+                {
+                    try
+                    {
+                        File.Delete(oldImagePath); // delete the removed or replaced image file.
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Unable to delete image!", "Error");
+                    }
+                }
                 this.DialogResult = DialogResult.Yes; // close the form.
             }
             catch (ArgumentException ex) // an empty name is refused.
@@ -400,22 +412,10 @@ namespace MyGoals
         }
 
         /// <summary>
-        /// Removes the image ath the goal.
+        /// Removes the image ath the goal; its file is deleted on save.
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            if (File.Exists(_goal.ImagePath))
-            {
-                try
-                {
-                    File.Delete(_goal.ImagePath); // delete the image file.
-                }
-                catch
-                {
-                    MessageBox.Show("Unable to delete image!", "Error");
-                }
-            }
-            _goal.ImagePath = null;
             btnRemove.Enabled = false;
             btnBrowse.Enabled = true;
         }

@@ -24,7 +24,7 @@ namespace MyGoals
         private MenuItem miChange;
         private OpenFileDialog _openFileDialog;
 
-        private byte _itemIndex = 0;
+        private int _itemIndex = 0;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -120,6 +120,8 @@ namespace MyGoals
             // actual painting
             e.Graphics.DrawImage(b, 0, 0);
             g.Dispose();
+            bgBrush.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -147,20 +149,7 @@ namespace MyGoals
                 string newImgPath = MyGoalsLogic.ResizeAndCopyImageToVisionBoard(fileName, Screen.PrimaryScreen.Bounds);
                 if (newImgPath != null)
                 {
-                    // delete old image
-                    if (File.Exists(selGoal.ImagePath))
-                    {
-                        // The old image is deleted only after the new copy succeeded, so a failed
-                        // copy keeps the goal's current image.
-                        try
-                        {
-                            File.Delete(selGoal.ImagePath);
-                        }
-                        catch
-                        {
-                            MessageBox.Show("Unable to delete old image!", "Error");
-                        }
-                    }
+                    string oldImgPath = selGoal.ImagePath;
 
                     // update goal in file
                     try
@@ -169,6 +158,21 @@ namespace MyGoals
                       
                         // and load new image
                         DisposeCurrentImage();
+                        // delete old image
+                        if (File.Exists(oldImgPath))
+                        {
+                            // The old image is deleted only after the new copy is saved to the
+                            // goal and the displayed bitmap has let go of the file, so a failed
+                            // copy or update keeps the goal's current image.
+                            try
+                            {
+                                File.Delete(oldImgPath);
+                            }
+                            catch
+                            {
+                                MessageBox.Show("Unable to delete old image!", "Error");
+                            }
+                        }
                         // UpdateGoal has already set ImagePath to the new copy.
                         _currentImage = new Bitmap(selGoal.ImagePath);
                         // redraw
@@ -283,6 +287,7 @@ namespace MyGoals
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) DisposeCurrentImage();
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -13,8 +13,9 @@ namespace MyGoals
         private static List<Quote> _quotes;
 
         /// <summary>
-        /// Runs on first use of any member, so the quotes file is read once per process. If reading
-        /// it throws, the type fails to initialize and every later call to this class throws too.
+        /// Runs on first use of any member, so the quotes file is read once per process; a missing
+        /// file gives no quotes. If reading it throws, the type fails to initialize and every later
+        /// call to this class throws too.
         /// </summary>
         static MyGoalsLogic()
         {
@@ -221,6 +222,8 @@ namespace MyGoals
 
         public static Quote GetNextQuote()
         {
+            // no quotes, no quote shown
+            if (_quotes.Count == 0) return null;
             // restart if needed
             if (MyGoalsSettings.NextQuoteIndex >= _quotes.Count) MyGoalsSettings.NextQuoteIndex = 0;
 
@@ -244,7 +247,7 @@ namespace MyGoals
             // the line break before the quote.
             Regex r = new Regex(@"(?:\[(?<author>.+)\])?\s+(?<text>\w.+)");
             string fileText = MyGoalsIO.GetFileText(MyGoalsFileSystem.quotesFilePath);
-            foreach (Match m in r.Matches(fileText))
+            foreach (Match m in r.Matches(fileText ?? String.Empty))
             {
                 Quote q = new Quote();
                 q.Author = String.IsNullOrEmpty(m.Groups["author"].Value) ? "Unknown Author" : m.Groups["author"].Value;
@@ -269,8 +272,10 @@ namespace MyGoals
                 // A new GUID name per copy, so replacing an image never overwrites another goal's
                 // file. The copy is always a bitmap, whatever the source format.
                 string dstImgPath = Path.Combine(MyGoalsFileSystem.visionBoardFolderPath, String.Format("{0}.bmp", Guid.NewGuid().ToString()));
-                System.Drawing.Bitmap b = ScaleDownImage(srcImgPath, clientRectangle);
-                b.Save(dstImgPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                using (System.Drawing.Bitmap b = ScaleDownImage(srcImgPath, clientRectangle))
+                {
+                    b.Save(dstImgPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
                 return dstImgPath;
             }
             catch
@@ -301,6 +306,7 @@ namespace MyGoals
                 {
                     g.DrawImage(b, imgRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
                 }
+                b.Dispose();
             }
             else
             {

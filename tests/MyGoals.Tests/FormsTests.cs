@@ -46,6 +46,32 @@ namespace MyGoals.Tests
         }
 
         [Fact]
+        public void PropertiesRemoveDeletesThePictureOnlyOnSave()
+        {
+            string picture = Path.Combine(folder, "run.bmp");
+            File.WriteAllText(picture, "");
+            MyGoalsLogic.AddNewGoal(Goal.Type.ShortRange, "Run", null, picture);
+            Goal goal = MyGoalsLogic.GetActiveGoals(Goal.Type.ShortRange).Single();
+
+            using (FormProperties form = new FormProperties(goal))
+            {
+                form.Show();
+                Field<Button>(form, "btnRemove").PerformClick();
+            }
+            Assert.True(File.Exists(picture));
+            Assert.Equal(picture, goal.ImagePath);
+
+            using (FormProperties form = new FormProperties(goal))
+            {
+                form.Show();
+                Field<Button>(form, "btnRemove").PerformClick();
+                Field<MenuItem>(form, "miSave").PerformClick();
+            }
+            Assert.False(File.Exists(picture));
+            Assert.Equal("", MyGoalsLogic.GetActiveGoals(Goal.Type.ShortRange).Single().ImagePath);
+        }
+
+        [Fact]
         public void SettingsScreenShowsTheSettingsAndItsValuesAreSaved()
         {
             MyGoalsSettings.NotificationsEnabled = false;

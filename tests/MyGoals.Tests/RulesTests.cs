@@ -40,6 +40,19 @@ namespace MyGoals.Tests
             Assert.Equal("Seneca", MyGoalsLogic.GetNextQuote().Author);
             Assert.Equal("Lao Tzu", MyGoalsLogic.GetNextQuote().Author);
             Assert.Contains("<lastQuoteIndex>1</lastQuoteIndex>", File.ReadAllText(settingsFile));
+
+            string quotes = MyGoalsFileSystem.quotesFilePath;
+            MyGoalsFileSystem.quotesFilePath = Path.Combine(folder, "missing.txt");
+            try
+            {
+                typeof(MyGoalsLogic).TypeInitializer.Invoke(null, null);
+                Assert.Null(MyGoalsLogic.GetNextQuote());
+            }
+            finally
+            {
+                MyGoalsFileSystem.quotesFilePath = quotes;
+                typeof(MyGoalsLogic).TypeInitializer.Invoke(null, null);
+            }
         }
 
         [Fact]
