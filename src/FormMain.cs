@@ -296,7 +296,6 @@ namespace MyGoals
         if (ctrl.Items.Count > 0 && ctrl.SelectedIndex >= 0)
         {
           MyGoals.Entities.Goal goal = ctrl.SelectedItem as MyGoals.Entities.Goal;
-          MyGoals.Entities.Goal.Type prevType = goal.GoalType;
 
           //Update goal + save
           MyGoalsLogic.UpdateGoal(goal, MyGoals.Entities.Goal.Type.ShortRange, goal.Name, goal.Details, goal.ImagePath);
@@ -318,7 +317,6 @@ namespace MyGoals
         {
 
           MyGoals.Entities.Goal goal = ctrl.SelectedItem as MyGoals.Entities.Goal;
-          MyGoals.Entities.Goal.Type prevType = goal.GoalType;
 
           //Update goal + save
           MyGoalsLogic.UpdateGoal(goal, MyGoals.Entities.Goal.Type.MidRange, goal.Name, goal.Details, goal.ImagePath);
@@ -339,7 +337,6 @@ namespace MyGoals
         if (ctrl.Items.Count > 0 && ctrl.SelectedIndex >= 0)
         {
           MyGoals.Entities.Goal goal = ctrl.SelectedItem as MyGoals.Entities.Goal;
-          MyGoals.Entities.Goal.Type prevType = goal.GoalType;
 
           //Update goal + save
           MyGoalsLogic.UpdateGoal(goal, MyGoals.Entities.Goal.Type.LongRange, goal.Name, goal.Details, goal.ImagePath);
