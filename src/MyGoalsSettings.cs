@@ -10,7 +10,7 @@ namespace MyGoals
 	public static class MyGoalsSettings
 	{
 		private static string filePath;
-		private static bool notificatinsEnabled;
+		private static bool notificationsEnabled;
 		private static int intervalNotificare;
 		private static int notFrom;
 		private static int notTo;
@@ -36,11 +36,11 @@ namespace MyGoals
 		{
 			get
 			{
-				return notificatinsEnabled;
+				return notificationsEnabled;
 			}
 			set
 			{
-				notificatinsEnabled = value;
+				notificationsEnabled = value;
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace MyGoals
 
 		public static void DefaultSettings()
 		{
-			notificatinsEnabled = true;
+			notificationsEnabled = true;
 			// By default notifications run on an interval of 6, quiet from hour 22 to hour 7
 			// across midnight.
 			intervalNotificare = 6;
@@ -117,22 +117,14 @@ namespace MyGoals
 
 					// Any missing element, bad value or parse error drops to the catch, which
 					// resets all fields to defaults, not only the bad one.
-					string enabled = doc.GetElementsByTagName("notificationsEnabled")[0].InnerText;
-					notificatinsEnabled = bool.Parse(enabled);
-
-					string interval = doc.GetElementsByTagName("notificationInterval")[0].InnerText;
-					intervalNotificare = int.Parse(interval);
-
-					string notFrom_ = doc.GetElementsByTagName("notFrom")[0].InnerText;
-					notFrom = int.Parse(notFrom_);
-
-					string notTo_ = doc.GetElementsByTagName("notTo")[0].InnerText;
-					notTo = int.Parse(notTo_);
+					notificationsEnabled = bool.Parse(doc.GetElementsByTagName("notificationsEnabled")[0].InnerText);
+					intervalNotificare = int.Parse(doc.GetElementsByTagName("notificationInterval")[0].InnerText);
+					notFrom = int.Parse(doc.GetElementsByTagName("notFrom")[0].InnerText);
+					notTo = int.Parse(doc.GetElementsByTagName("notTo")[0].InnerText);
 
 					// The file tag is lastQuoteIndex, but its value feeds nextQuoteIndex; Save
 					// writes the same tag back, so both must stay in step.
-					string lastQuoteIndex = doc.GetElementsByTagName("lastQuoteIndex")[0].InnerText;
-					nextQuoteIndex = int.Parse(lastQuoteIndex);
+					nextQuoteIndex = int.Parse(doc.GetElementsByTagName("lastQuoteIndex")[0].InnerText);
 				}
 				catch
 				{
@@ -154,7 +146,7 @@ namespace MyGoals
 				StringBuilder xmlSB = new StringBuilder();
 				xmlSB.Append("<settings>");
 				// Booleans format as True or False, which bool.Parse reads back.
-				xmlSB.AppendFormat("<notificationsEnabled>{0}</notificationsEnabled>", notificatinsEnabled);
+				xmlSB.AppendFormat("<notificationsEnabled>{0}</notificationsEnabled>", notificationsEnabled);
 				xmlSB.AppendFormat("<notificationInterval>{0}</notificationInterval>", NotificationInterval);
 				xmlSB.AppendFormat("<notFrom>{0}</notFrom>", notFrom);
 				xmlSB.AppendFormat("<notTo>{0}</notTo>", notTo);
