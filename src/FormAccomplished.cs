@@ -158,11 +158,11 @@ namespace MyGoals
 
             foreach (AccomplishedGoal g in goals)
             {
-                ListViewItem itemf = new ListViewItem();
-                itemf.Text = g.Date.ToShortDateString();
-                itemf.SubItems.Add(g.Name);
-                itemf.Tag = g;
-                lvGoals.Items.Add(itemf);
+                ListViewItem item = new ListViewItem();
+                item.Text = g.Date.ToShortDateString();
+                item.SubItems.Add(g.Name);
+                item.Tag = g;
+                lvGoals.Items.Add(item);
             }
         }
 
