@@ -394,7 +394,7 @@ namespace MyGoals
         /// </summary>
         private void tbDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)('\r'))
+            if (e.KeyChar == '\r')
                 e.Handled = true;
         }
 

@@ -276,10 +276,10 @@ namespace MyGoals
                 int clientWidth = ClientRectangle.Width;
                 // A 320x240 image in a 240x268 client gives 0.75 for width and 1.0 for height. The
                 // smaller value, 0.75, yields 240x180, drawn at y = (268 - 180) / 2 = 44.
-                if (_currentImage.Width > clientWidth) scaleFactorW = ((double)clientWidth / (double)_currentImage.Width);
+                if (_currentImage.Width > clientWidth) scaleFactorW = ((double)clientWidth / _currentImage.Width);
                 // scale height
                 int clientHeight = ClientRectangle.Height;
-                if (_currentImage.Height > clientHeight) scaleFactorH = ((double)clientHeight / (double)_currentImage.Height);
+                if (_currentImage.Height > clientHeight) scaleFactorH = ((double)clientHeight / _currentImage.Height);
             }
             // return lesser of the two
             return Math.Min(scaleFactorW, scaleFactorH);

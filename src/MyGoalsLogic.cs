@@ -295,7 +295,7 @@ namespace MyGoals
             int maxSize = Math.Max(maxSizeRectangle.Width, maxSizeRectangle.Height);
             if (imgMaxSize > maxSize)
             {
-                double scaleFactor = ((double)maxSize / (double)imgMaxSize);
+                double scaleFactor = ((double)maxSize / imgMaxSize);
                 int newWidth = (int)Math.Ceiling(b.Width * scaleFactor);
                 int newHeight = (int)Math.Ceiling(b.Height * scaleFactor);
 
